@@ -21,11 +21,9 @@ class Program
     private static void Main(string[] args)
     {
         SetVisualApplicationSettings();
+        Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         var pluginsPath = @"..\DockPanelShell\Output\Plugins";
         using var bundleRuntime = new BundleRuntime();
-        // The relative path is resolved against the process's current working directory, not the
-        // executable's folder, so launching from elsewhere points at a different plug-in
-        // directory.
         bundleRuntime.Framework.Options.PluginsDirectoryName = Path.GetFullPath(pluginsPath);
         bundleRuntime.Start();
 
