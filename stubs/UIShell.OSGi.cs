@@ -1,4 +1,4 @@
-// Stand-in for UIShell.OSGi: serves the public classes of the plug-in DLLs.
+// Stand-in for UIShell.OSGi.
 using System;
 using System.IO;
 using System.Linq;

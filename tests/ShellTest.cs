@@ -19,6 +19,7 @@ public class ShellTest : Form
     {
         var plugins = Directory.CreateDirectory(@"..\DockPanelShell\Output\Plugins").FullName;
         File.Copy("Tests.dll", Path.Combine(plugins, "Tests.dll"), true);
+        Directory.SetCurrentDirectory("..");
         Assembly.Load("Startup").EntryPoint.Invoke(null, new object[] { null });
         Assert.True(shown);
     }
